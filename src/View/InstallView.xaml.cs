@@ -1,3 +1,4 @@
+using FontManager.Manager;
 using FontManager.Utils;
 using FontManager.ViewModel;
 using System;
