@@ -1,4 +1,5 @@
 using FontManager.Control;
+using FontManager.View.Page;
 using System.Windows;
 using System.Windows.Controls;
 
