@@ -272,51 +272,52 @@ namespace FontManager.Control
         {
             // The value being assigned is the one just set. WPF raises no change for an equal
             // value, so this line does not trigger the callback again. Anything added here that
-            // assigns a different value would re-enter the callback.
-            mIcon = newValue as ImageSource;
+            // assigns a different value would re-enter the callback. SetCurrentValue keeps the
+            // binding, style or trigger that supplied the value.
+            SetCurrentValue(IconImageSourceProperty, newValue as ImageSource);
         }
 
         protected void OnOverIconImageSourceChanged(object oldValue, object newValue)
         {
-            mOverIcon = newValue as ImageSource;
+            SetCurrentValue(OverIconImageSourceProperty, newValue as ImageSource);
         }
 
         protected void OnIconAreaChanged(object oldValue, object newValue)
         {
             // The unboxing cast is safe because the property is registered as int. A value of
             // another type never reaches this point.
-            mIconArea = (int)newValue;
+            SetCurrentValue(IconAreaProperty, (int)newValue);
         }
 
         protected void OnIconTopChanged(object oldValue, object newValue)
         {
-            mIconTop = (int)newValue;
+            SetCurrentValue(IconTopProperty, (int)newValue);
         }
 
         protected void OnTextTopChanged(object oldValue, object newValue)
         {
-            mTextTop = (int)newValue;
+            SetCurrentValue(TextTopProperty, (int)newValue);
         }
 
         protected void OnContentMarginChanged(object oldValue, object newValue)
         {
-            mContentMargin = (int)newValue;
+            SetCurrentValue(contentMarginProperty, (int)newValue);
         }
 
         protected void OnIconWidthChanged(object oldValue, object newValue)
         {
-            mIconWidth = (int)newValue;
+            SetCurrentValue(IconWidthProperty, (int)newValue);
         }
 
         protected void OnIconHeightChanged(object oldValue, object newValue)
         {
-            mIconHeight = (int)newValue;
+            SetCurrentValue(IconHeightProperty, (int)newValue);
         }
 
         protected void OnImageStretchChanged(object oldValue, object newValue)
         {
             // Stretch defaults to its first enum member, default(Stretch), when nothing is set.
-            mImageStretch = (Stretch)newValue;
+            SetCurrentValue(ImageStretchProperty, (Stretch)newValue);
         }
     }
 

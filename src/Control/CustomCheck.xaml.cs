@@ -192,34 +192,35 @@ namespace FontManager.Control
         protected void OnCheckImageSourceChangedCallback(object oldValue, object newValue)
         {
             // This reassigns the value that was just set. Since the value is equal, WPF raises no
-            // further change and the callback does not run again.
-            mCheckImageSource = newValue as ImageSource;
+            // further change and the callback does not run again. SetCurrentValue keeps the
+            // binding, style or trigger that supplied the value.
+            SetCurrentValue(CheckImageSourceProperty, newValue as ImageSource);
         }
 
         protected void OnUnCheckImageSourceChangedCallback(object oldValue, object newValue)
         {
-            mUnCheckImageSource = newValue as ImageSource;
+            SetCurrentValue(UnCheckImageSourceProperty, newValue as ImageSource);
         }
 
         protected void OnHalfCheckImageSourceChangedCallback(object oldValue, object newValue)
         {
-            mHalfCheckImageSource = newValue as ImageSource;
+            SetCurrentValue(HalfCheckImageSourceProperty, newValue as ImageSource);
         }
 
         protected void OnDisableCheckImageSourceChangedCallback(object oldValue, object newValue)
         {
-            mDisableCheckImageSource = newValue as ImageSource;
+            SetCurrentValue(DisableCheckImageSourceProperty, newValue as ImageSource);
         }
 
         protected void OnImageStretchChanged(object oldValue, object newValue)
         {
-            mImageStretch = (Stretch)newValue;
+            SetCurrentValue(ImageStretchProperty, (Stretch)newValue);
         }
 
         protected void OnIconSizeChanged(object oldValue, object newValue)
         {
             // The unboxing is safe because IconSize is registered as int.
-            mIconSize = (int)newValue;
+            SetCurrentValue(IconSizeProperty, (int)newValue);
         }
 
     }

@@ -131,28 +131,29 @@ namespace FontManager.Control
 		{
 			// This writes back the value that was just stored. WPF raises the callback only when
 			// the value actually changes, so this does not recurse. Writing any other value here
-			// would start another round of callbacks.
-			mRadioDefImg = newValue as ImageSource;
+			// would start another round of callbacks. SetCurrentValue keeps the binding, style or
+			// trigger that supplied the value.
+			SetCurrentValue(RadioDefImgSourceProperty, newValue as ImageSource);
 		}
 
 		protected void OnRadioSelImgSourceChanged(object oldValue, object newValue)
 		{
-			mRadioSelImg = newValue as ImageSource;
+			SetCurrentValue(RadioSelImgSourceProperty, newValue as ImageSource);
 		}
 		protected void OnImgWidthChanged(object oldValue, object newValue)
 		{
 			// The unboxing cast needs an Int32, which the registration guarantees.
-			mImgWidth = (Int32)newValue;
+			SetCurrentValue(ImgWidthProperty, (Int32)newValue);
 		}
 
 		protected void OnImgHeightChanged(object oldValue, object newValue)
 		{
-			mImgHeight = (Int32)newValue;
+			SetCurrentValue(ImgHeightProperty, (Int32)newValue);
 		}
 
 		protected void OnImageStretchChanged(object oldValue, object newValue)
 		{
-			mImageStretch = (Stretch)newValue;
+			SetCurrentValue(ImageStretchProperty, (Stretch)newValue);
 		}
 	}
 }

@@ -171,42 +171,43 @@ namespace FontManager.Control
 		/// <summary>
 		/// This stores the value that WPF has just set. An equal value does not raise the callback
 		/// again, so this cannot loop. A different value would trigger a new callback.
+		/// SetCurrentValue keeps the binding, style or trigger that supplied the value.
 		/// </summary>
 		protected void OnIconImageSourceChanged(object oldValue, object newValue)
 		{
-			mIcon = newValue as ImageSource;
+			SetCurrentValue(IconImageSourceProperty, newValue as ImageSource);
 		}
 
 		protected void OnOverIconImageSourceChanged(object oldValue, object newValue)
 		{
-			mOverIcon = newValue as ImageSource;
+			SetCurrentValue(OverIconImageSourceProperty, newValue as ImageSource);
 		}
 
 		protected void OnIconAreaChanged(object oldValue, object newValue)
 		{
 			// The unboxing cast relies on the property having been registered as Int32. A value of
 			// another numeric type would throw here.
-			mIconArea = (Int32)newValue;
+			SetCurrentValue(IconAreaProperty, (Int32)newValue);
 		}
 
 		protected void OnContentMarginChanged(object oldValue, object newValue)
 		{
-			mContentMargin = (Int32)newValue;
+			SetCurrentValue(contentMarginProperty, (Int32)newValue);
 		}
 
 		protected void OnIconWidthChanged(object oldValue, object newValue)
 		{
-			mIconWidth = (Int32)newValue;
+			SetCurrentValue(IconWidthProperty, (Int32)newValue);
 		}
 
 		protected void OnIconHeightChanged(object oldValue, object newValue)
 		{
-			mIconHeight = (Int32)newValue;
+			SetCurrentValue(IconHeightProperty, (Int32)newValue);
 		}
 
 		protected void OnImageStretchChanged(object oldValue, object newValue)
 		{
-			mImageStretch = (Stretch)newValue;
+			SetCurrentValue(ImageStretchProperty, (Stretch)newValue);
 		}
 	}
 }

@@ -97,18 +97,18 @@ namespace FontManager.Control
         protected void OnBgColorChanged(object oldValue, object newValue)
         {
             // Assigning the value that was just set raises no new change, so this does not
-            // recurse.
-            mBackgroundColor = newValue as Brush;
+            // recurse. SetCurrentValue keeps the binding, style or trigger that supplied it.
+            SetCurrentValue(BgColorProperty, newValue as Brush);
         }
 
         protected void OnRoundSizeChanged(object oldValue, object newValue)
         {
-            mRoundSize = (int)newValue;
+            SetCurrentValue(RoundSizeProperty, (int)newValue);
         }
 
         protected void OnTopAreaChanged(object oldValue, object newValue)
         {
-            mTopArea = (int)newValue;
+            SetCurrentValue(TopAreaProperty, (int)newValue);
         }
 
     }

@@ -61,13 +61,14 @@ namespace FontManager.Control
 		protected void OnBgColorChanged(object oldValue, object newValue)
 		{
 			// Writing back the stored value does not raise the callback again, because WPF only
-			// calls it when the value changes.
-			mBackgroundColor = newValue as Brush;
+			// calls it when the value changes. SetCurrentValue keeps the binding, style or trigger
+			// that supplied the value.
+			SetCurrentValue(BgColorProperty, newValue as Brush);
 		}
 
 		protected void OnRoundSizeChanged(object oldValue, object newValue)
 		{
-			mRoundSize = (Int32)newValue;
+			SetCurrentValue(RoundSizeProperty, (Int32)newValue);
 		}
 	}
 }

@@ -104,24 +104,25 @@ namespace FontManager.Control
 		protected void OnIconImageSourceChanged(object oldValue, object newValue)
 		{
 			// This re-stores the value that was just set. Equal values raise no further callback,
-			// so there is no recursion.
-			mIcon = newValue as ImageSource;
+			// so there is no recursion. SetCurrentValue keeps the binding, style or trigger that
+			// supplied the value.
+			SetCurrentValue(IconImageSourceProperty, newValue as ImageSource);
 		}
 
 		protected void OnIconWidthChanged(object oldValue, object newValue)
 		{
 			// The cast needs a boxed Int32, which the registration type enforces.
-			mIconWidth = (Int32)newValue;
+			SetCurrentValue(IconWidthProperty, (Int32)newValue);
 		}
 
 		protected void OnIconHeightChanged(object oldValue, object newValue)
 		{
-			mIconHeight = (Int32)newValue;
+			SetCurrentValue(IconHeightProperty, (Int32)newValue);
 		}
 
 		protected void OnImageStretchChanged(object oldValue, object newValue)
 		{
-			mImageStretch = (Stretch)newValue;
+			SetCurrentValue(ImageStretchProperty, (Stretch)newValue);
 		}
 	}
 }
