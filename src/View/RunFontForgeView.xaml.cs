@@ -86,6 +86,12 @@ namespace FontManager.View
             close_prog = true;
         }
 
+        // 타이틀바로 닫아도 대기 루프를 멈춘다
+        private void Window_Closing(object sender, CancelEventArgs e)
+        {
+            close_prog = true;
+        }
+
         private void Window_ContentRendered(object sender, EventArgs e)
         {
             // Started only after Loaded has attached the handlers and the window has first drawn.
