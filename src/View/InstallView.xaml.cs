@@ -69,16 +69,16 @@ namespace FontManager.View
 
                     ++progressIndex;
 
-                    // Short-circuit: fonts already in gFontDictionary are never downloaded and
-                    // report no progress.
-                    if (ManagerInfo.gFontDictionary.ContainsKey(fontData.fullName) == false && HttpSession.GetInstance().DownloadFont(fontData) != 0)
+                    // Short-circuit: fonts already in gFontDictionary are not downloaded again but
+                    // still report progress.
+                    if (ManagerInfo.gFontDictionary.ContainsKey(fontData.fullName) == true || HttpSession.GetInstance().DownloadFont(fontData) != 0)
                     {
                         fontData.UpdateInstVisible(true);
 
                         mCurrentInstallFontName = fontData.Name;
 
-                        // Reported only after a download returns nonzero. The cast truncates: font
-                        // 2 of 3 gives (int)(2 / 3f * 100) = 66.
+                        // Reported only for an installed font or a download that returns nonzero.
+                        // The cast truncates: font 2 of 3 gives (int)(2 / 3f * 100) = 66.
                         mBackgroundWorker.ReportProgress((int)((float)progressIndex / (float)ManagerInfo.GetSelectFontListCount() * 100));
                     }
                 }
