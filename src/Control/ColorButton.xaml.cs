@@ -274,50 +274,48 @@ namespace FontManager.Control
             // value, so this line does not trigger the callback again. Anything added here that
             // assigns a different value would re-enter the callback. SetCurrentValue keeps the
             // binding, style or trigger that supplied the value.
-            SetCurrentValue(IconImageSourceProperty, newValue as ImageSource);
+            SetCurrentValue(IconImageSourceProperty, newValue);
         }
 
         protected void OnOverIconImageSourceChanged(object oldValue, object newValue)
         {
-            SetCurrentValue(OverIconImageSourceProperty, newValue as ImageSource);
+            SetCurrentValue(OverIconImageSourceProperty, newValue);
         }
 
         protected void OnIconAreaChanged(object oldValue, object newValue)
         {
-            // The unboxing cast is safe because the property is registered as int. A value of
-            // another type never reaches this point.
-            SetCurrentValue(IconAreaProperty, (int)newValue);
+            SetCurrentValue(IconAreaProperty, newValue);
         }
 
         protected void OnIconTopChanged(object oldValue, object newValue)
         {
-            SetCurrentValue(IconTopProperty, (int)newValue);
+            SetCurrentValue(IconTopProperty, newValue);
         }
 
         protected void OnTextTopChanged(object oldValue, object newValue)
         {
-            SetCurrentValue(TextTopProperty, (int)newValue);
+            SetCurrentValue(TextTopProperty, newValue);
         }
 
         protected void OnContentMarginChanged(object oldValue, object newValue)
         {
-            SetCurrentValue(contentMarginProperty, (int)newValue);
+            SetCurrentValue(contentMarginProperty, newValue);
         }
 
         protected void OnIconWidthChanged(object oldValue, object newValue)
         {
-            SetCurrentValue(IconWidthProperty, (int)newValue);
+            SetCurrentValue(IconWidthProperty, newValue);
         }
 
         protected void OnIconHeightChanged(object oldValue, object newValue)
         {
-            SetCurrentValue(IconHeightProperty, (int)newValue);
+            SetCurrentValue(IconHeightProperty, newValue);
         }
 
         protected void OnImageStretchChanged(object oldValue, object newValue)
         {
             // Stretch defaults to its first enum member, default(Stretch), when nothing is set.
-            SetCurrentValue(ImageStretchProperty, (Stretch)newValue);
+            SetCurrentValue(ImageStretchProperty, newValue);
         }
     }
 

@@ -194,33 +194,32 @@ namespace FontManager.Control
             // This reassigns the value that was just set. Since the value is equal, WPF raises no
             // further change and the callback does not run again. SetCurrentValue keeps the
             // binding, style or trigger that supplied the value.
-            SetCurrentValue(CheckImageSourceProperty, newValue as ImageSource);
+            SetCurrentValue(CheckImageSourceProperty, newValue);
         }
 
         protected void OnUnCheckImageSourceChangedCallback(object oldValue, object newValue)
         {
-            SetCurrentValue(UnCheckImageSourceProperty, newValue as ImageSource);
+            SetCurrentValue(UnCheckImageSourceProperty, newValue);
         }
 
         protected void OnHalfCheckImageSourceChangedCallback(object oldValue, object newValue)
         {
-            SetCurrentValue(HalfCheckImageSourceProperty, newValue as ImageSource);
+            SetCurrentValue(HalfCheckImageSourceProperty, newValue);
         }
 
         protected void OnDisableCheckImageSourceChangedCallback(object oldValue, object newValue)
         {
-            SetCurrentValue(DisableCheckImageSourceProperty, newValue as ImageSource);
+            SetCurrentValue(DisableCheckImageSourceProperty, newValue);
         }
 
         protected void OnImageStretchChanged(object oldValue, object newValue)
         {
-            SetCurrentValue(ImageStretchProperty, (Stretch)newValue);
+            SetCurrentValue(ImageStretchProperty, newValue);
         }
 
         protected void OnIconSizeChanged(object oldValue, object newValue)
         {
-            // The unboxing is safe because IconSize is registered as int.
-            SetCurrentValue(IconSizeProperty, (int)newValue);
+            SetCurrentValue(IconSizeProperty, newValue);
         }
 
     }

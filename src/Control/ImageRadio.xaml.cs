@@ -133,27 +133,26 @@ namespace FontManager.Control
 			// the value actually changes, so this does not recurse. Writing any other value here
 			// would start another round of callbacks. SetCurrentValue keeps the binding, style or
 			// trigger that supplied the value.
-			SetCurrentValue(RadioDefImgSourceProperty, newValue as ImageSource);
+			SetCurrentValue(RadioDefImgSourceProperty, newValue);
 		}
 
 		protected void OnRadioSelImgSourceChanged(object oldValue, object newValue)
 		{
-			SetCurrentValue(RadioSelImgSourceProperty, newValue as ImageSource);
+			SetCurrentValue(RadioSelImgSourceProperty, newValue);
 		}
 		protected void OnImgWidthChanged(object oldValue, object newValue)
 		{
-			// The unboxing cast needs an Int32, which the registration guarantees.
-			SetCurrentValue(ImgWidthProperty, (Int32)newValue);
+			SetCurrentValue(ImgWidthProperty, newValue);
 		}
 
 		protected void OnImgHeightChanged(object oldValue, object newValue)
 		{
-			SetCurrentValue(ImgHeightProperty, (Int32)newValue);
+			SetCurrentValue(ImgHeightProperty, newValue);
 		}
 
 		protected void OnImageStretchChanged(object oldValue, object newValue)
 		{
-			SetCurrentValue(ImageStretchProperty, (Stretch)newValue);
+			SetCurrentValue(ImageStretchProperty, newValue);
 		}
 	}
 }

@@ -175,39 +175,37 @@ namespace FontManager.Control
 		/// </summary>
 		protected void OnIconImageSourceChanged(object oldValue, object newValue)
 		{
-			SetCurrentValue(IconImageSourceProperty, newValue as ImageSource);
+			SetCurrentValue(IconImageSourceProperty, newValue);
 		}
 
 		protected void OnOverIconImageSourceChanged(object oldValue, object newValue)
 		{
-			SetCurrentValue(OverIconImageSourceProperty, newValue as ImageSource);
+			SetCurrentValue(OverIconImageSourceProperty, newValue);
 		}
 
 		protected void OnIconAreaChanged(object oldValue, object newValue)
 		{
-			// The unboxing cast relies on the property having been registered as Int32. A value of
-			// another numeric type would throw here.
-			SetCurrentValue(IconAreaProperty, (Int32)newValue);
+			SetCurrentValue(IconAreaProperty, newValue);
 		}
 
 		protected void OnContentMarginChanged(object oldValue, object newValue)
 		{
-			SetCurrentValue(contentMarginProperty, (Int32)newValue);
+			SetCurrentValue(contentMarginProperty, newValue);
 		}
 
 		protected void OnIconWidthChanged(object oldValue, object newValue)
 		{
-			SetCurrentValue(IconWidthProperty, (Int32)newValue);
+			SetCurrentValue(IconWidthProperty, newValue);
 		}
 
 		protected void OnIconHeightChanged(object oldValue, object newValue)
 		{
-			SetCurrentValue(IconHeightProperty, (Int32)newValue);
+			SetCurrentValue(IconHeightProperty, newValue);
 		}
 
 		protected void OnImageStretchChanged(object oldValue, object newValue)
 		{
-			SetCurrentValue(ImageStretchProperty, (Stretch)newValue);
+			SetCurrentValue(ImageStretchProperty, newValue);
 		}
 	}
 }

@@ -98,17 +98,17 @@ namespace FontManager.Control
         {
             // Assigning the value that was just set raises no new change, so this does not
             // recurse. SetCurrentValue keeps the binding, style or trigger that supplied it.
-            SetCurrentValue(BgColorProperty, newValue as Brush);
+            SetCurrentValue(BgColorProperty, newValue);
         }
 
         protected void OnRoundSizeChanged(object oldValue, object newValue)
         {
-            SetCurrentValue(RoundSizeProperty, (int)newValue);
+            SetCurrentValue(RoundSizeProperty, newValue);
         }
 
         protected void OnTopAreaChanged(object oldValue, object newValue)
         {
-            SetCurrentValue(TopAreaProperty, (int)newValue);
+            SetCurrentValue(TopAreaProperty, newValue);
         }
 
     }

@@ -63,12 +63,12 @@ namespace FontManager.Control
 			// Writing back the stored value does not raise the callback again, because WPF only
 			// calls it when the value changes. SetCurrentValue keeps the binding, style or trigger
 			// that supplied the value.
-			SetCurrentValue(BgColorProperty, newValue as Brush);
+			SetCurrentValue(BgColorProperty, newValue);
 		}
 
 		protected void OnRoundSizeChanged(object oldValue, object newValue)
 		{
-			SetCurrentValue(RoundSizeProperty, (Int32)newValue);
+			SetCurrentValue(RoundSizeProperty, newValue);
 		}
 	}
 }

@@ -106,23 +106,22 @@ namespace FontManager.Control
 			// This re-stores the value that was just set. Equal values raise no further callback,
 			// so there is no recursion. SetCurrentValue keeps the binding, style or trigger that
 			// supplied the value.
-			SetCurrentValue(IconImageSourceProperty, newValue as ImageSource);
+			SetCurrentValue(IconImageSourceProperty, newValue);
 		}
 
 		protected void OnIconWidthChanged(object oldValue, object newValue)
 		{
-			// The cast needs a boxed Int32, which the registration type enforces.
-			SetCurrentValue(IconWidthProperty, (Int32)newValue);
+			SetCurrentValue(IconWidthProperty, newValue);
 		}
 
 		protected void OnIconHeightChanged(object oldValue, object newValue)
 		{
-			SetCurrentValue(IconHeightProperty, (Int32)newValue);
+			SetCurrentValue(IconHeightProperty, newValue);
 		}
 
 		protected void OnImageStretchChanged(object oldValue, object newValue)
 		{
-			SetCurrentValue(ImageStretchProperty, (Stretch)newValue);
+			SetCurrentValue(ImageStretchProperty, newValue);
 		}
 	}
 }
