@@ -27,8 +27,7 @@ namespace FontManager_v2
             // The fragment "#index" selects the face inside a font collection, for example "#2"
             // picks the third face of a .ttc file.
             UriBuilder ub = new UriBuilder("file", "", -1, fontFilePath, "#" + index);
-            Uri uri = ub.Uri;
-            GlyphTypeface gt = new GlyphTypeface(uri);
+            GlyphTypeface gt = new GlyphTypeface(ub.Uri);
             ICollection<ushort> glyphs = new List<ushort>();
             byte[] source = Encoding.Unicode.GetBytes(sourceText);
             // Each UTF-16 char is looked up alone, so characters outside the BMP never match the

@@ -79,7 +79,7 @@ namespace FontManager.View
 
                         // Reported only for an installed font or a download that returns nonzero.
                         // The cast truncates: font 2 of 3 gives (int)(2 / 3f * 100) = 66.
-                        mBackgroundWorker.ReportProgress((int)((float)progressIndex / (float)ManagerInfo.GetSelectFontListCount() * 100));
+                        mBackgroundWorker.ReportProgress((int)((float)progressIndex / ManagerInfo.GetSelectFontListCount() * 100));
                     }
                 }
             }

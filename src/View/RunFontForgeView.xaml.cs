@@ -61,7 +61,7 @@ namespace FontManager.View
                 if (cnt >= 100)
                     cnt = 99;
                 // Equals cnt, e.g. cnt 37 gives 37.
-                int prog = (int)((float)cnt / 100.0f * 100.0f);
+                int prog = (int)(cnt / 100.0f * 100.0f);
 
                 bw.ReportProgress(prog);
                 System.Threading.Thread.Sleep(20);
