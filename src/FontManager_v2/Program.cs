@@ -36,10 +36,10 @@ namespace FontManager_v2
             {
                 if (gt.CharacterToGlyphMap.ContainsKey(c))
                 {
-                    ushort gName = gt.CharacterToGlyphMap[c];
-                    if (!glyphs.Contains(gName))
+                    ushort glyphIndex = gt.CharacterToGlyphMap[c];
+                    if (!glyphs.Contains(glyphIndex))
                     {
-                        glyphs.Add(gName);
+                        glyphs.Add(glyphIndex);
                     }
                 }
             }
